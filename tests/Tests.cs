@@ -1,0 +1,42 @@
+using System.Collections.Generic;
+using UnityEngine;
+using Xunit;
+
+// The engine stand-in's state is static, so the tests run one at a time.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+/// <summary>Runs the game as the player does and gathers what it prints.</summary>
+static class Session
+{
+    /// <summary>From the splash to the animal selection, with the vehicle given.</summary>
+    public static readonly string[] ToAnimals = { "wait 7", "tap play", "tap car1" };
+
+    public static List<string> Play(params string[] commands)
+    {
+        List<string> lines = Program.Start();
+        foreach (string command in commands)
+            lines.AddRange(Program.Run(command));
+        return lines;
+    }
+
+    /// <summary>Starts the level that the handler chooses, from the splash.</summary>
+    public static List<string> Level(string handler, string car = "car1")
+    {
+        return Play("wait 7", "tap play", "tap " + car, "tap " + handler, "wait 1");
+    }
+
+    /// <summary>Starts a scene of the test's own and gathers what its frames print.</summary>
+    public static List<string> Scene(System.Action build)
+    {
+        List<string> lines = new List<string>();
+        Engine.Start(new[] { "Test" }, delegate { build(); });
+        Engine.Output = lines.Add;
+        return lines;
+    }
+
+    /// <summary>True when the line was printed, alone or collapsed with its count.</summary>
+    public static bool Has(List<string> lines, string line)
+    {
+        return lines.Exists(l => l == line || l.StartsWith(line + " (x"));
+    }
+}
