@@ -866,9 +866,9 @@ public class GameManger : MonoBehaviour
 
     /// <summary>
     /// Counts down once per second and shows "0M:SS". For example, with time 150, minute starts at
-    /// 2 and the first tick shows 149 as "02:29". At 120, minute drops to 1 and the display shows
-    /// "01:00". The single leading "0" assumes fewer than 10 minutes; the largest limit set in
-    /// Start is 300 seconds, which is 5 minutes.
+    /// 2 and the first tick shows 149 as "02:29". At 120 the display shows "02:00", and at 119
+    /// minute drops to 1 and the display shows "01:59". The single leading "0" assumes fewer than
+    /// 10 minutes; the largest limit set in Start is 300 seconds, which is 5 minutes.
     /// </summary>
     public IEnumerator LevelTimeDisplay(int time)
     {
@@ -878,14 +878,14 @@ public class GameManger : MonoBehaviour
         { 
             time--;
             // Minutes are counted down separately, not recomputed from time, and drop each time
-            // the seconds cross a whole minute.
-            if (time % 60 == 0)
+            // the seconds go below a whole minute (59 past it).
+            if (time % 60 == 59)
             { 
                 minute--;
             }
-            // Above one minute, the seconds shown are time mod 60. Below 10 they are zero-padded,
+            // From one minute up, the seconds shown are time mod 60. Below 10 they are zero-padded,
             // so 125 shows as "02:05".
-            if (time > 60)
+            if (time >= 60)
             {
                 if ((time - (((int)(time / 60)) * 60)) > 9)
                     TimeDisplay.text = "0" + minute + ":" + (time - (((int)(time / 60)) * 60));
