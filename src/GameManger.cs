@@ -800,16 +800,19 @@ public class GameManger : MonoBehaviour
 
     /// <summary>
     /// The AudioSource calls below run after the load request. A load started with LoadLevel takes
-    /// effect at the end of the frame, so these lines still run.
+    /// effect at the end of the frame, so these lines still run. Both first restore normal time, as
+    /// resume() does, since a level left from the pause panel still has Time.timeScale at 0.
     /// </summary>
     public void restart()
     {
+        Time.timeScale = 1;
         Application.LoadLevel(Application.loadedLevel);
         ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
 
     }
     public void home()
     {
+        Time.timeScale = 1;
         Application.LoadLevel("Loading");
         ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
     }

@@ -9,8 +9,8 @@ public class Menu : MonoBehaviour
     private GameObject ausioSource;
     public AudioClip click;
     /// <summary>
-    /// A level left through home() while paused still has Time.timeScale at 0, so the menu resets
-    /// it to 1. The large banner from play() is hidden again here.
+    /// Time.timeScale is set to 1 here too, as home() already does when it leaves a paused level.
+    /// The large banner from play() is hidden again here.
     /// </summary>
     void Start()
     {
