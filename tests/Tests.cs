@@ -34,9 +34,12 @@ static class Session
         return lines;
     }
 
-    /// <summary>True when the line was printed, alone or collapsed with its count.</summary>
-    public static bool Has(List<string> lines, string line)
+    /// <summary>Runs the commands and gives their lines without the collapsed counts.</summary>
+    public static List<string> Run(params string[] commands)
     {
-        return lines.Exists(l => l == line || l.StartsWith(line + " (x"));
+        List<string> lines = new List<string>();
+        foreach (string command in commands)
+            lines.AddRange(Program.Run(command).ConvertAll(l => System.Text.RegularExpressions.Regex.Replace(l, @" \(x\d+\)$", "")));
+        return lines;
     }
 }
