@@ -8,14 +8,14 @@ using Xunit;
 /// <summary>Runs the game as the player does and gathers what it prints.</summary>
 static class Session
 {
-    /// <summary>From the splash to the animal selection, with the vehicle given.</summary>
+    /// <summary>From the splash to the animal selection, with car1 chosen.</summary>
     public static readonly string[] ToAnimals = { "wait 7", "tap play", "tap car1" };
 
+    /// <summary>Starts the game and runs the commands, as Run gives their lines.</summary>
     public static List<string> Play(params string[] commands)
     {
         List<string> lines = Program.Start();
-        foreach (string command in commands)
-            lines.AddRange(Program.Run(command));
+        lines.AddRange(Run(commands));
         return lines;
     }
 
