@@ -27,7 +27,7 @@ public class AIWayPoints : MonoBehaviour {
         for (int i = 0; i < waypoints.Count; i++)
         {
             Gizmos.color = new Color(0.0f, 1.0f, 1.0f, 0.3f);
-            Gizmos.DrawSphere(waypoints[i].transform.position, 0.25f);
+            if (waypoints[i]) Gizmos.DrawSphere(waypoints[i].transform.position, 0.25f);
 
 
             if ((i < waypoints.Count - 1) && waypoints[i] && waypoints[i + 1])
@@ -44,7 +44,7 @@ public class AIWayPoints : MonoBehaviour {
 
                     // Closes the loop from the last waypoint back to the first. This needs three
                     // or more waypoints, since with two, i < Count - 2 is never true.
-                    if (i < waypoints.Count - 2)
+                    if (i < waypoints.Count - 2 && waypoints[waypoints.Count - 1] && waypoints[0])
                     {
                         Gizmos.DrawLine(waypoints[waypoints.Count - 1].position, waypoints[0].position);
 

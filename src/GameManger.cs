@@ -36,6 +36,7 @@ public class GameManger : MonoBehaviour
 
     int noOfFriend;
     bool checkLevel;
+    bool checkFail;
 
     bool ad = true;
     /// <summary>
@@ -296,7 +297,7 @@ public class GameManger : MonoBehaviour
         if (AnimalSelection.boar == 3)
         {
             Bolv3.SetActive(true);
-            move1.enabled = true;
+            move2.enabled = true;
             RenderSettings.skybox = skybox3;
         }
         if (AnimalSelection.boar == 4)
@@ -595,18 +596,19 @@ public class GameManger : MonoBehaviour
         print(Frinds.Length);
      
     // A win means no object tagged "Enemy" is left. A scene with no enemies counts as a win on the
-    // first frame.
-    if (Animals.Length ==0)
+    // first frame. The first result met, win or loss, is the level's only one: its coroutine
+    // starts once.
+    if (Animals.Length ==0 && !checkLevel && !checkFail)
         {
             StartCoroutine("Complete");
             checkLevel = true;
         }
         // A loss means either protected animals dropped below noOfFriend or the clock reached
-        // zero. Both checks run on every frame, so a level can meet both the win and the loss
-        // conditions.
-        if(Frinds.Length< noOfFriend ||TimeOver)
+        // zero. A win met first, even on the same frame, keeps it from counting.
+        if(!checkLevel && !checkFail && (Frinds.Length< noOfFriend ||TimeOver))
         {
             StartCoroutine("Fail");
+            checkFail = true;
         }
 
         // Unlocks the next level by writing key letter(s) plus next level number = 1. For example,

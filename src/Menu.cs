@@ -20,9 +20,8 @@ public class Menu : MonoBehaviour
     }
     void Update()
     {
-        // GetKey is true on every frame the key is held, so a long press replays the click sound
-        // on each of those frames.
-        if (Input.GetKey(KeyCode.Escape))
+        // GetKeyDown is true only on the frame the key goes down, so a long press clicks once.
+        if (Input.GetKeyDown(KeyCode.Escape))
         {
 
 

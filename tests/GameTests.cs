@@ -114,6 +114,7 @@ public class GameTests
             new[] { "hipo1", "Hlv1 on", "BezierMover on Player enabled", "skybox skybox1", "hipoPic on", "TimeDisplay text 01:59" },
             new[] { "eli2", "Elv2 on", "BezierMover1 on Player enabled", "skybox skybox4", "eliPic on", "TimeDisplay text 02:59" },
             new[] { "rino3", "Rlv3 on", "BezierMover2 on Player enabled", "skybox skybox3", "rihnoPic on", "TimeDisplay text 03:29" },
+            new[] { "boar3", "Bolv3 on", "BezierMover2 on Player enabled", "skybox skybox3", "boarPic on" },
         };
         foreach (string[] level in levels)
         {
@@ -181,6 +182,10 @@ public class GameTests
         List<string> failed = Run("wait 0.2");
         Assert.Contains("failPanel on", failed);
         Assert.Contains("ADManager.Failed()", failed);
+        Assert.DoesNotContain("completePanel on", Run(Kill, Kill, Kill, "wait 4"));
+        Level("zabra5");
+        Run(Kill, Kill, Kill, "wait 4");
+        Assert.DoesNotContain("failPanel on", Run("kill Friend", "wait 4"));
     }
 
     [Fact]

@@ -30,11 +30,6 @@ namespace UnityEngine
     public static class Input
     {
         /// <summary>True in the frame in which the key is pressed.</summary>
-        public static bool GetKey(KeyCode key)
-        {
-            return Engine.pressed == key;
-        }
-
         public static bool GetKeyDown(KeyCode key)
         {
             return Engine.pressed == key;
