@@ -892,10 +892,10 @@ public class GameManger : MonoBehaviour
             // so 125 shows as "02:05".
             if (time >= 60)
             {
-                if ((time - (((int)(time / 60)) * 60)) > 9)
-                    TimeDisplay.text = "0" + minute + ":" + (time - (((int)(time / 60)) * 60));
+                if ((time - ((time / 60) * 60)) > 9)
+                    TimeDisplay.text = "0" + minute + ":" + (time - ((time / 60) * 60));
                 else
-                    TimeDisplay.text = "0" + minute + ":0" + (time - (((int)(time / 60)) * 60));
+                    TimeDisplay.text = "0" + minute + ":0" + (time - ((time / 60) * 60));
 
             }
             else if (time > 9)
