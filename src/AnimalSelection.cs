@@ -15,7 +15,7 @@ public class AnimalSelection : MonoBehaviour {
 	/// Selected animal from 1 to 9, or 0 while none is picked; play() reads it to choose which
 	/// panel to animate.
 	/// </summary>
-	int i;
+	int selectedAnimal;
 
 
 	/// <summary>
@@ -50,7 +50,7 @@ void Awake()
 	void Start () {
         // Clear every selection on entering the screen so a level chosen on an earlier visit
         // cannot carry into the next GamePlay load.
-        i=0;
+        selectedAnimal=0;
         hipo=0;
 		deer=0;
 		eli=0;
@@ -271,7 +271,7 @@ void Awake()
 	// select the hippo (1) and show its mission
     public void hippoActive()
     {
-        i = 1;
+        selectedAnimal = 1;
         // The mission index is the animal number minus one, and the other animal buttons follow
         // the same pattern up to lion, where 9 gives allmessage[8].
         MissionText.text = allmessage[0];
@@ -282,7 +282,7 @@ void Awake()
 	// select the deer (2) and show its mission
 	public void deerActive()
 	{
-		i=2;
+		selectedAnimal=2;
 		MissionText.text = allmessage[1];
 		print ("my stag");
 
@@ -291,7 +291,7 @@ void Awake()
 	// select the eli (3) and show its mission
 	public void eliActive()
 	{
-		i=3;
+		selectedAnimal=3;
 		MissionText.text = allmessage[2];
 		print ("my eli");
 
@@ -300,7 +300,7 @@ void Awake()
 	// select the bear (4) and show its mission
 	public void bearActive()
 	{
-		i=4;
+		selectedAnimal=4;
 		MissionText.text = allmessage[3];
 		print ("my bear");
 
@@ -309,7 +309,7 @@ void Awake()
 	// select the cow (5) and show its mission
 	public void cowActive()
 	{
-		i=5;
+		selectedAnimal=5;
 		MissionText.text = allmessage[4];
 		print ("my cow");
 
@@ -318,7 +318,7 @@ void Awake()
 	// select the zebra (6) and show its mission
 	public void zebActive()
 	{
-		i=6;
+		selectedAnimal=6;
 		MissionText.text = allmessage[5];
 		print ("my zebra");
 
@@ -327,7 +327,7 @@ void Awake()
 	// select the wolf (7) and show its mission
 	public void wolfActive()
 	{
-		i=7;
+		selectedAnimal=7;
 		MissionText.text = allmessage[6];
 		print ("my wolf");
 
@@ -336,7 +336,7 @@ void Awake()
 	// select the rhino (8) and show its mission
 	public void rhinoActive()
 	{
-		i=8;
+		selectedAnimal=8;
 		MissionText.text = allmessage[7];
 		print ("my rhino");
 
@@ -345,7 +345,7 @@ void Awake()
 	// select the lion (9) and show its mission
 	public void lionActive()
 	{
-		i=9;
+		selectedAnimal=9;
 		MissionText.text = allmessage[8];
 		print ("my lion");
 
@@ -353,25 +353,25 @@ void Awake()
     }
 	// Play the panel animation of the selected animal
 	public void play(){
-		// With no animal picked (i == 0) only the click plays. Nothing here sets the bool back to
+		// With no animal picked (selectedAnimal == 0) only the click plays. Nothing here sets the bool back to
 		// false, so the panel stays in that state until the scene reloads.
-		if(i==1){
+		if(selectedAnimal==1){
 			hpanel.GetComponent<Animator>().SetBool("hipo",true);}
-		if(i==2){
+		if(selectedAnimal==2){
 			dpanel.GetComponent<Animator>().SetBool("deer",true);}
-		if(i==3){
+		if(selectedAnimal==3){
 			epanel.GetComponent<Animator>().SetBool("eli",true);}
-		if(i==4){
+		if(selectedAnimal==4){
 			bpanel.GetComponent<Animator>().SetBool("bear",true);}
-		if(i==5){
+		if(selectedAnimal==5){
 			cpanel.GetComponent<Animator>().SetBool("cow",true);}
-		if(i==6){
+		if(selectedAnimal==6){
 			zpanel.GetComponent<Animator>().SetBool("zebra",true);}
-		if(i==7){
+		if(selectedAnimal==7){
 			wpanel.GetComponent<Animator>().SetBool("wolf",true);}
-		if(i==8){
+		if(selectedAnimal==8){
 			rpanel.GetComponent<Animator>().SetBool("rhino",true);}
-		if(i==9){
+		if(selectedAnimal==9){
 			lpanel.GetComponent<Animator>().SetBool("lion",true);}
 
 		ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
