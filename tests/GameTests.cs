@@ -3,7 +3,7 @@ using UnityEngine;
 using Xunit;
 using static Session;
 
-/// <summary>The jobs of shared/JOBS.md, through the player's own scenes and commands.</summary>
+/// <summary>What the game does, through the player's own scenes and commands.</summary>
 public class GameTests
 {
     const string Kill = "kill Enemy";
